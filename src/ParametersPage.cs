@@ -400,6 +400,7 @@ namespace BELVEDOR.JointInversion
 
         private static void doForwardCalc() {
 
+            int interactive = CSYS.iInteractive();
             CSYS.SetInteractive(0);
             
             // make the observed field
@@ -438,8 +439,8 @@ namespace BELVEDOR.JointInversion
                 CSYS.SetString("BELVEDOR_JOINT_INVERSION", "MOBS_CACHED_GRD", outfile);
             }
 
-            // This always ends in interactive mode, whatever the mode was on entry.
-            CSYS.SetInteractive(1);
+            // The mode found on entry is restored, so a batch run stays non-interactive.
+            CSYS.SetInteractive(interactive);
         }
 
         private static void restoreModel(Tuple<CREG, CREG> backup) {
@@ -513,9 +514,8 @@ namespace BELVEDOR.JointInversion
 
         private void ShowComponetsPage()
         {
-            var page = new ComponentsPage();
-            page.ShowDialog(this);
-            
+            using (var page = new ComponentsPage())
+                page.ShowDialog(this);
         }
 
         private void buttonControlComponents_Click(object sender, EventArgs e)

@@ -300,5 +300,7 @@ public class PagesTests
         Assert.EndsWith("gobs.grd", Get(Joint, "GOBS_CACHED_GRD"));
         Assert.EndsWith("gobs.grd", Get(Grids, "GCALC"));
         Assert.Equal("2.4 2.17", Get(Model, "DEN_2") + " " + Get(Model, "DEN_3"));
+        // The forward calculation leaves the host as it found it: still not interactive.
+        Assert.Equal(0, CSYS.iInteractive());
     }
 }
