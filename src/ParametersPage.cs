@@ -112,14 +112,14 @@ namespace BELVEDOR.JointInversion
                 // inversion.
                 _gridCellSize = xd;
             }
-            catch (CERROR g3Time)
+            catch (CERROR ex)
             {
                 // If the grid can't be read, the cell size falls back to 0 so the form can still
                 // open.
                 _gridCellSize = 0;
                 //handle error
                 CSYS.ShowError();
-                Trace.WriteLine(g3Time.Message);
+                Trace.WriteLine(ex.Message);
             }
 
             // For example, with a 25 cell size and metre units this shows "x 25 m cells".
