@@ -105,7 +105,7 @@ namespace BELVEDOR.JointInversion
         private void DisableWeightEditingForInValidObservedData()
         {
 
-            string strOBVName; bool gridNotEmpty;
+            string strOBVName; bool gridExists;
             string strLiteralValue = string.Empty;
 
             // The empty entry yields "GOBS", the plain gravity grid, so one loop covers it and all
@@ -121,13 +121,13 @@ namespace BELVEDOR.JointInversion
 
                 // A key counts as present only if it exists in BELVEDOR_E3GRID and holds a
                 // non-empty string; either failing disables that weight.
-                gridNotEmpty = (CSYS.iExistString("BELVEDOR_E3GRID", strOBVName) == 1) ? true : false;
+                gridExists = CSYS.iExistString("BELVEDOR_E3GRID", strOBVName) == 1;
                 strLiteralValue = string.Empty;
                 CSYS.GtString("BELVEDOR_E3GRID", strOBVName, ref strLiteralValue);
 
                 // if there is no observed grid xObsGrd, then the corresponding jointInversionWeighting.datafidelity (e.g. Gxz.value for xObsGrd = "GXZOBS")
                 // should not be enabled as data fidelity weightings or zero it out if it used to have some value.
-                if (!(gridNotEmpty) || string.IsNullOrEmpty(strLiteralValue))
+                if (!gridExists || string.IsNullOrEmpty(strLiteralValue))
                 {
                     // Each case pairs an observed-grid key with its weight control and its
                     // ALLANIX_*_WGT_DOUBLE key; the pairing must match the RealParameter buddies
@@ -192,13 +192,13 @@ namespace BELVEDOR.JointInversion
             strOBVName = "MOBS";
             // The magnetic weight follows the same missing-or-empty rule as the gravity grids,
             // keyed on "MOBS".
-            gridNotEmpty = (CSYS.iExistString("BELVEDOR_E3GRID", strOBVName) == 1) ? true : false;
+            gridExists = CSYS.iExistString("BELVEDOR_E3GRID", strOBVName) == 1;
             strLiteralValue = string.Empty;
             CSYS.GtString("BELVEDOR_E3GRID", strOBVName, ref strLiteralValue);
 
             // if there is no observed grid xObsGrd, then the corresponding jointInversionWeighting.datafidelity (e.g. Gxz.value for xObsGrd = "GXZOBS")
             // should not be enabled as data fidelity weightings or zero it out if it used to have some value.
-            if (!(gridNotEmpty) || string.IsNullOrEmpty(strLiteralValue))
+            if (!gridExists || string.IsNullOrEmpty(strLiteralValue))
             {
                     editRealControlSuscWeight.Enabled = false;
                     if (editRealControlSuscWeight.dGetParam("BELVEDOR_JOINT_INVERSION", "ALLANIX_BZ_WGT_DOUBLE") != 0.0d)
