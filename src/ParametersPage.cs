@@ -86,9 +86,9 @@ namespace BELVEDOR.JointInversion
             // NLAYERS = 4 the combo holds layers 2, 3 and 4.
             for (int iPos = 1; iPos < iNLAYERS; iPos++)
             {
-                String cellAndItemString = "";
-                CSYS.GtString("BELVEDOR_E3GRID", LayerTitleParameter(iPos+1), ref cellAndItemString);
-                comboBoxControlLayers.Items.Add(cellAndItemString);
+                String layerTitle = "";
+                CSYS.GtString("BELVEDOR_E3GRID", LayerTitleParameter(iPos+1), ref layerTitle);
+                comboBoxControlLayers.Items.Add(layerTitle);
             }
             // This assumes at least one item was added, which needs NLAYERS of 2 or more.
             comboBoxControlLayers.SelectedIndex = 0;
