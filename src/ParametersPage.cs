@@ -144,26 +144,22 @@ namespace BELVEDOR.JointInversion
             if (bValid)
             {
                 //! Validate input controls
-                double val = 0.0;
+                double weightSum = 0.0;
                 string[] inputIdentifierList = { "ALLANIX_GZ_WGT_DOUBLE", "ALLANIX_BZ_WGT_DOUBLE", "ALLANIX_GXX_WGT_DOUBLE", "ALLANIX_GYY_WGT_DOUBLE", "ALLANIX_GXY_WGT_DOUBLE", "ALLANIX_GYZ_WGT_DOUBLE", "ALLANIX_GXZ_WGT_DOUBLE", "ALLANIX_GZZ_WGT_DOUBLE" };
 
                 foreach (var item in inputIdentifierList)
                 {
-                    double tempVal = CSYS.rGetReal("BELVEDOR_JOINT_INVERSION", item);
+                    double weight = CSYS.rGetReal("BELVEDOR_JOINT_INVERSION", item);
                     // -1.0E32 marks an unset weight, so it adds nothing to the sum.
-                    if (tempVal != -1.0E32)
+                    if (weight != -1.0E32)
                     {
-                        val += tempVal;
-                    }
-                    else
-                    {
-                        val += 0;
+                        weightSum += weight;
                     }
                 }
 
                 // A zero sum means no component carries a weight, so the inversion would have
                 // nothing to fit.
-                if (val == 0)
+                if (weightSum == 0)
                 {
                     System.Windows.Forms.MessageBox.Show(_("Please assign a weight to at least one component"), _("Error"), System.Windows.Forms.MessageBoxButtons.OK);
                     
